@@ -519,12 +519,6 @@ namespace _3DFunctions
                         if (s[xIndex] == '+' | s[xIndex] == '-' | s[xIndex] == '/' | s[xIndex] == '*' | s[xIndex] == '^')
                         {
                             sin1 = Math.Sin(PlusAndMinus(s.Substring(sinIndex + 1, xIndex - sinIndex - 1)));
-                            // An argument value that is a whole multiple of 180 gives exactly 0
-                            // instead of Math.Sin's result.
-                            if(PlusAndMinus(s.Substring(sinIndex + 1, xIndex - sinIndex - 1))%180==0)
-                            {
-                                sin1 = 0;
-                            }
                             if (sinIndex == 2)
                             {
                                 s = "" + 0 + sin1 + s.Substring(xIndex, s.Length - xIndex);
@@ -543,10 +537,6 @@ namespace _3DFunctions
                         continue;
                     // No operator followed the argument, so it runs to the end of s.
                     sin2 = Math.Sin(double.Parse(s.Substring(sinIndex + 1, s.Length - sinIndex - 1)));
-                    if (double.Parse(s.Substring(sinIndex + 1, s.Length - sinIndex - 1))%180==0)
-                    {
-                        sin2 = 0;
-                    }
                     if (sinIndex == 2)
                     {
                         s = "" + 0 + sin2;
@@ -564,10 +554,6 @@ namespace _3DFunctions
                         if (s[xIndex] == '+' | s[xIndex] == '-' | s[xIndex] == '/' | s[xIndex] == '*' | s[xIndex] == '^')
                         {
                             sin3 = Math.Sin(PlusAndMinus(s.Substring(sinIndex + 1, xIndex - sinIndex - 1)));
-                            if(PlusAndMinus(s.Substring(sinIndex + 1, xIndex - sinIndex - 1))%180==0)
-                            {
-                                sin3 = 0;
-                            }
                             s = s.Substring(0, sinIndex - 2) + sin3 + s.Substring(xIndex, s.Length - xIndex);
                             xIndex = s.Length + 1;
                         }
@@ -576,10 +562,6 @@ namespace _3DFunctions
                     if (xIndex != s.Length + 2)
                     {
                         sin3 = Math.Sin(double.Parse(s.Substring(sinIndex + 1, s.Length - sinIndex - 1)));
-                        if(double.Parse(s.Substring(sinIndex + 1, s.Length - sinIndex - 1))%180==0)
-                        {
-                            sin3 = 0;
-                        }
                         s = s.Substring(0, sinIndex - 2) + sin3;
                     }
                 }
@@ -599,12 +581,6 @@ namespace _3DFunctions
                         if (s[exIndex] == '+' | s[exIndex] == '-' | s[exIndex] == '/' | s[exIndex] == '*' | s[exIndex] == '^')
                         {
                             cos1 = Math.Cos(PlusAndMinus(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)));
-                            // An argument value of 90 plus a whole multiple of 180, of either
-                            // sign, gives exactly 0.
-                            if (PlusAndMinus(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)) % 180 == 90 | PlusAndMinus(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)) % 180 == -90)
-                            {
-                                cos1 = 0;
-                            }
                             if (cosIndex == 2)
                             {
                                 s = "" + 0 + cos1 + s.Substring(exIndex, s.Length - exIndex);
@@ -619,10 +595,6 @@ namespace _3DFunctions
                     if (exIndex == s.Length + 2)
                         continue;
                     cos2 = Math.Cos(double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)));
-                    if (double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)) % 180 == 90 | double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)) % 180 == -90)
-                    {
-                        cos2 = 0;
-                    }
                     if (cosIndex == 2)
                     {
                         s = "" + 0 + cos2;
@@ -639,10 +611,6 @@ namespace _3DFunctions
                         if (s[exIndex] == '+' | s[exIndex] == '-' | s[exIndex] == '/' | s[exIndex] == '*' | s[exIndex] == '^')
                         {
                             cos3 = Math.Cos(double.Parse(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)));
-                            if (double.Parse(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)) % 180 == 90 | double.Parse(s.Substring(cosIndex + 1, exIndex - cosIndex - 1)) % 180 == -90)
-                            {
-                                cos3 = 0;
-                            }
                             s = s.Substring(0, cosIndex - 2) + cos3 + s.Substring(exIndex, s.Length - exIndex);
                             exIndex = s.Length + 1;
                         }
@@ -651,10 +619,6 @@ namespace _3DFunctions
                     if (exIndex != s.Length + 2)
                     {
                         cos3 = Math.Cos(double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)));
-                        if (double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)) % 180 == 90 | double.Parse(s.Substring(cosIndex + 1, s.Length - cosIndex - 1)) % 180 == -90)
-                        {
-                            cos3 = 0;
-                        }
                         s = s.Substring(0, cosIndex - 2) + cos3;
                     }
                 }
@@ -663,8 +627,7 @@ namespace _3DFunctions
             double tan1, tan2, tan3;
             while (s.IndexOf("tan") != -1)
             {
-                // Same layout as the sin pass. An argument value that is a whole multiple of 180
-                // gives exactly 0.
+                // Same layout as the sin pass.
                 tanIndex = s.IndexOf("tan") + 2;
                 yIndex = tanIndex + 1;
                 if (s[yIndex] == '-')
@@ -675,10 +638,6 @@ namespace _3DFunctions
                         if (s[yIndex] == '+' | s[yIndex] == '-' | s[yIndex] == '/' | s[yIndex] == '*' | s[yIndex] == '^')
                         {
                             tan1 = Math.Tan(PlusAndMinus(s.Substring(tanIndex + 1, yIndex - tanIndex - 1)));
-                            if (double.Parse(s.Substring(tanIndex + 1, yIndex - tanIndex - 1)) % 180 == 0)
-                            {
-                                tan1 = 0;
-                            }
                             if (tanIndex == 2)
                             {
                                 s = "" + 0 + tan1 + s.Substring(yIndex, s.Length - yIndex);
@@ -693,10 +652,6 @@ namespace _3DFunctions
                     if (yIndex == s.Length + 2)
                         continue;
                     tan2 = Math.Tan(double.Parse(s.Substring(tanIndex + 1, s.Length - tanIndex - 1)));
-                    if (double.Parse(s.Substring(tanIndex + 1, s.Length - tanIndex - 1)) % 180 == 0)
-                    {
-                        tan2 = 0;
-                    }
                     if (tanIndex == 2)
                     {
                         s = "" + 0 + tan2;
@@ -713,10 +668,6 @@ namespace _3DFunctions
                         if (s[yIndex] == '+' | s[yIndex] == '-' | s[yIndex] == '/' | s[yIndex] == '*' | s[yIndex] == '^')
                         {
                             tan3 = Math.Tan(PlusAndMinus(s.Substring(tanIndex + 1, yIndex - tanIndex - 1)));
-                            if (PlusAndMinus(s.Substring(tanIndex + 1, yIndex - tanIndex - 1)) % 180 == 0)
-                            {
-                                tan3 = 0;
-                            }
                             s = s.Substring(0, tanIndex - 2) + tan3 + s.Substring(yIndex, s.Length - yIndex);
                             yIndex = s.Length + 1;
                         }
@@ -725,10 +676,6 @@ namespace _3DFunctions
                     if (yIndex != s.Length + 2)
                     {
                         tan3 = Math.Tan(double.Parse(s.Substring(tanIndex + 1, s.Length - tanIndex - 1)));
-                        if (double.Parse(s.Substring(tanIndex + 1, s.Length - tanIndex - 1)) % 180 == 0)
-                        {
-                            tan3 = 0;
-                        }
                         s = s.Substring(0, tanIndex - 2) + tan3;
                     }
                 }
@@ -803,39 +750,11 @@ namespace _3DFunctions
                     {
                         return PlusAndMinus(s.Substring(0, i - 1)) - (KefHil(s.Substring(i + 1)) * -1);
                     }
-                    else if (s[i - 1] == '/')
+                    else if (s[i - 1] == '/' | s[i - 1] == '*')
                     {
-                        int j;
-                        for (j = i - 2; j > -1; j--)
-                        {
-                            if (s[j] == '+' | s[j] == '-' | s[j] == '/' | s[j] == '*')
-                            {
-                                s = s.Substring(0, j + 1) + (double.Parse(s.Substring(j + 1, i - j - 2)) / KefHil(s.Substring(i + 1)) * -1);
-                                i = s.Length - 1;
-                                break;
-                            }
-                        }
-                        if (j == -1)
-                        {
-                            return KefHil(s);
-                        }
-                    }
-                    else if (s[i - 1] == '*')
-                    {
-                        int j;
-                        for (j = i - 2; j > -1; j--)
-                        {
-                            if (s[j] == '+' | s[j] == '-' | s[j] == '/' | s[j] == '*')
-                            {
-                                s = s.Substring(0, j + 1) + (double.Parse(s.Substring(j + 1, i - j - 2)) * KefHil(s.Substring(i + 1)) * -1);
-                                i = s.Length - 1;
-                                break;
-                            }
-                        }
-                        if (j == -1)
-                        {
-                            return KefHil(s);
-                        }
+                        // A '-' right after '/' or '*' is the sign of the next factor, which
+                        // KefHil reads, so the scan moves on past it.
+                        continue;
                     }
                     else
                     {
@@ -993,6 +912,7 @@ namespace _3DFunctions
                 // and 545/2 = 272 in integer pixels.
                 panel1.Width = 865;
                 panel1.Height = 545;
+                panel1.Update();
                 if (ScaleParse.Text != "")
                 {
                     try
@@ -1074,16 +994,17 @@ namespace _3DFunctions
                         {
                             try
                             {
-                                // The quad is drawn only when its bounding box meets the panel
-                                // widened by about 20 to 30 pixels. Points from undefined values
-                                // (double.MaxValue) project far outside this box and are left out.
-                                if (fourMxMn(a[i, j].X, a[i, j - 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, fill) < panel1.Width + 20 && fourMxMn(a[i, j].X, a[i, j - 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, !fill) > -20 && fourMxMn(a[i, j].Y, a[i, j - 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, fill) < panel1.Height + 20 && fourMxMn(a[i, j].Y, a[i, j - 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, !fill) > -30)
+                                // The quad is drawn only when its four corners lie inside the
+                                // panel widened by about 20 to 30 pixels. Points from undefined
+                                // values (double.MaxValue) project far outside this box and are
+                                // left out.
+                                if (fourMxMn(a[i, j].X, a[i, j + 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, !fill) < panel1.Width + 20 && fourMxMn(a[i, j].X, a[i, j + 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, fill) > -20 && fourMxMn(a[i, j].Y, a[i, j + 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, !fill) < panel1.Height + 20 && fourMxMn(a[i, j].Y, a[i, j + 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, fill) > -30)
                                 {
                                     // The colour follows the cell height: red, green and blue come
-                                    // from |z·4|, |z·3| and |z·2| wrapped at 255, with green and
-                                    // blue raised by 50 and 100. A failure inside the try skips
-                                    // the cell.
-                                    Color kef = Color.FromArgb((int)Math.Abs(xyz[i, j] * 4 % 255), (int)Math.Abs(xyz[i, j] * 3 % 255) + 50, (int)Math.Abs(xyz[i, j] * 2 % 255) + 100);
+                                    // from |z·4|, |z·3| and |z·2| wrapped at 255, 205 and 155, with
+                                    // green and blue raised by 50 and 100, so each stays within
+                                    // 0..255. A failure inside the try skips the cell.
+                                    Color kef = Color.FromArgb((int)Math.Abs(xyz[i, j] * 4 % 255), (int)Math.Abs(xyz[i, j] * 3 % 205) + 50, (int)Math.Abs(xyz[i, j] * 2 % 155) + 100);
                                     Point[] p = new Point[4];
                                     p[0] = a[i, j];
                                     p[1] = a[i, j + 1];
@@ -1110,7 +1031,7 @@ namespace _3DFunctions
                             catch { }
                             try
                             {
-                                if (i < a.GetLength(0) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i + 1, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i + 1, j].X > -20 && a[i + 1, j].Y > -30)
+                                if (i < a.GetLength(0) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i + 1, j].X < panel1.Width + 20 && a[i + 1, j].Y < panel1.Height + 20 && a[i + 1, j].X > -20 && a[i + 1, j].Y > -30)
                                 {
                                     gp.DrawLine(new Pen(nets), a[i, j], a[i + 1, j]);
                                 }
@@ -1206,8 +1127,9 @@ namespace _3DFunctions
         }
         /// <summary>
         /// Returns the smallest of the four values when mxmn is true and the largest when it is
-        /// false. The draw loop passes `fill`, which is true there, for the minimum and `!fill` for
-        /// the maximum.
+        /// false. The draw loop passes `fill`, which is true there, for the minimum, checked
+        /// against the panel's left and top edges, and `!fill` for the maximum, checked against
+        /// its right and bottom edges.
         /// </summary>
         private double fourMxMn(double x1, double x2, double x3, double x4, bool mxmn)
         {
