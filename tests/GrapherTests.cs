@@ -54,7 +54,7 @@ namespace Tests
         /// </summary>
         static void AssertProjected(Point actual, double t, double depth, double height, double scale = 15, double angle = 30)
         {
-            double alpha = angle * Math.PI / 180;
+            double alpha = Degrees(angle);
             Assert.InRange(actual.X - (432 + scale * (t + depth * Math.Cos(alpha))), -1, 1);
             Assert.InRange(actual.Y - (272 - scale * (height + depth * Math.Sin(alpha))), -1, 1);
         }
