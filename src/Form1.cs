@@ -418,6 +418,16 @@ namespace _3DFunctions
                             }
 
                         }
+                        // A function name before the bracket belongs to the base, so sin(x)^2 is the
+                        // square of sin(x). The call is bracketed whole and the pass starts again.
+                        int name = sIndex2;
+                        while (name > 0 && char.IsLetter(s[name - 1]))
+                            name--;
+                        if (name != sIndex2)
+                        {
+                            s = s.Substring(0, name) + "(" + s.Substring(name, powIndex - name) + ")" + s.Substring(powIndex);
+                            continue;
+                        }
                         // The exponent ends at the next operator or ')'. sIndex1 == s.Length means
                         // it runs to the end of s.
                         for (; sIndex1 < s.Length; sIndex1++)
@@ -750,10 +760,11 @@ namespace _3DFunctions
                     {
                         return PlusAndMinus(s.Substring(0, i - 1)) - (KefHil(s.Substring(i + 1)) * -1);
                     }
-                    else if (s[i - 1] == '/' | s[i - 1] == '*')
+                    else if (s[i - 1] == '/' | s[i - 1] == '*' | s[i - 1] == 'E')
                     {
-                        // A '-' right after '/' or '*' is the sign of the next factor, which
-                        // KefHil reads, so the scan moves on past it.
+                        // A '-' right after '/' or '*' is the sign of the next factor, and one
+                        // after 'E' is the sign of an exponent, as in 1.2E-16 for a tiny value.
+                        // KefHil or double.Parse reads it, so the scan moves on past it.
                         continue;
                     }
                     else
@@ -777,8 +788,9 @@ namespace _3DFunctions
         /// <summary>
         /// Replaces every x/X with "(z)" and every y/Y with "(f)". The brackets keep negative
         /// coordinates intact as a unit, for example "x^2" with x = -3 becomes "(-3)^2". A
-        /// preceding character with code 48..59 (a digit, ':' or ';') gets an inserted '*', so "2x"
-        /// becomes "2*(-3)". len is refreshed after each change because the string grows.
+        /// preceding character with code 48..59 (a digit, ':' or ';'), a ')', or for x a y, gets an
+        /// inserted '*', so "2x" becomes "2*(-3)" and "xy" becomes "(-3)*(f)". len is refreshed
+        /// after each change because the string grows.
         /// </summary>
         private static string Change(string s, double z, double f)
         {
@@ -789,7 +801,7 @@ namespace _3DFunctions
                 {
                     if (i != 0)
                     {
-                        if (s[i - 1] > 47 && s[i - 1] < 60)
+                        if ((s[i - 1] > 47 && s[i - 1] < 60) | s[i - 1] == ')' | s[i - 1] == 'y' | s[i - 1] == 'Y')
                         {
                             s = s.Substring(0, i) + "*(" + z + ")" + s.Substring(i + 1, len - i - 1);
                         }
@@ -811,7 +823,7 @@ namespace _3DFunctions
                 {
                     if (i != 0)
                     {
-                        if (s[i - 1] > 47 && s[i - 1] < 60)
+                        if ((s[i - 1] > 47 && s[i - 1] < 60) | s[i - 1] == ')')
                         {
                             s = s.Substring(0, i) + "*(" + f + ")" + s.Substring(i + 1, len - i - 1);
                         }
@@ -845,8 +857,10 @@ namespace _3DFunctions
             {
                 try
                 {
-                    // Text that cannot be parsed leaves the previous size in place.
-                    size = int.Parse(ScaleParse.Text);
+                    // Text that cannot be parsed, or a scale below 1, leaves the previous size
+                    // in place. The tick loops below step by size, so they need it positive.
+                    if (int.Parse(ScaleParse.Text) > 0)
+                        size = int.Parse(ScaleParse.Text);
                 }
                 catch { }
             }
@@ -874,6 +888,7 @@ namespace _3DFunctions
                 gp1.DrawLine(Pens.Black, w - 10, h, w + 10, h);
                 h -= size;
             }
+            gp1.Dispose();
         }
         /// <summary>
         /// Rebuilds the whole picture from the current formula and view state. It evaluates a 50x50
@@ -917,7 +932,8 @@ namespace _3DFunctions
                 {
                     try
                     {
-                        size = int.Parse(ScaleParse.Text);
+                        if (int.Parse(ScaleParse.Text) > 0)
+                            size = int.Parse(ScaleParse.Text);
                     }
                     catch { }
                 }
@@ -946,8 +962,8 @@ namespace _3DFunctions
                         try
                         {
                             // The surface height is scaled by SizeCounter, so Enlarge and Shrink
-                            // also stretch the height. If evaluation throws, the cell keeps
-                            // whatever it held before, and z1 stays 0.
+                            // also stretch the height. If evaluation throws, z1 takes the parser's
+                            // undefined marker, so the point is left out like an undefined one.
                             xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))] = PlusAndMinus(Change(text, x, y)) * SizeCounter;
                             // Second turn, in the x-z plane by RotateXZAngle degrees, applied to
                             // the already turned x and the height. CounterX and CounterZ shift by
@@ -955,7 +971,10 @@ namespace _3DFunctions
                             t1 = t1 * Math.Cos(RotateXZAngle * Math.PI / 180) - xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))] * Math.Sin(RotateXZAngle * Math.PI / 180) + CounterX * 3;
                             z1 = (-t1) * (Math.Sin(RotateXZAngle * Math.PI / 180)) + (xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))]) * (Math.Cos(RotateXZAngle * Math.PI / 180)) + CounterZ * 3;
                         }
-                        catch { }
+                        catch
+                        {
+                            z1 = double.MaxValue;
+                        }
                         try
                         {
                             // Oblique projection. The depth axis is drawn slanted by alpha, with
@@ -986,9 +1005,9 @@ namespace _3DFunctions
                 axis();
                 // Each cell [i,j] is drawn as the quad to [i,j+1], [i+1,j+1] and [i+1,j]. Indexes
                 // past the last row or column throw inside the try, and that cell is skipped.
-                for (int i = 1; i < a.GetLength(0); i++)
+                for (int i = 0; i < a.GetLength(0); i++)
                 {
-                    for (int j = 1; j < a.GetLength(1); j++)
+                    for (int j = 0; j < a.GetLength(1); j++)
                     {
                         if (fill)
                         {
@@ -1010,7 +1029,8 @@ namespace _3DFunctions
                                     p[1] = a[i, j + 1];
                                     p[2] = a[i + 1, j + 1];
                                     p[3] = a[i + 1, j];
-                                    gp.FillPolygon(new SolidBrush(kef), p);
+                                    using (SolidBrush brush = new SolidBrush(kef))
+                                        gp.FillPolygon(brush, p);
                                 }
                             }
                             catch { }
@@ -1025,7 +1045,8 @@ namespace _3DFunctions
                                 // same widened panel box.
                                 if (j < a.GetLength(1) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i, j + 1].X < panel1.Width + 20 && a[i, j + 1].Y < panel1.Height + 20 && a[i, j + 1].X > -20 && a[i, j + 1].Y > -30)
                                 {
-                                    gp.DrawLine(new Pen(nets), a[i, j], a[i, j + 1]);
+                                    using (Pen pen = new Pen(nets))
+                                        gp.DrawLine(pen, a[i, j], a[i, j + 1]);
                                 }
                             }
                             catch { }
@@ -1033,13 +1054,15 @@ namespace _3DFunctions
                             {
                                 if (i < a.GetLength(0) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i + 1, j].X < panel1.Width + 20 && a[i + 1, j].Y < panel1.Height + 20 && a[i + 1, j].X > -20 && a[i + 1, j].Y > -30)
                                 {
-                                    gp.DrawLine(new Pen(nets), a[i, j], a[i + 1, j]);
+                                    using (Pen pen = new Pen(nets))
+                                        gp.DrawLine(pen, a[i, j], a[i + 1, j]);
                                 }
                             }
                             catch { }
                         }
                     }
                 }
+                gp.Dispose();
             }
             else
             {
@@ -1123,6 +1146,7 @@ namespace _3DFunctions
             AngleParse.Text = "30";
             Graphics gp = panel1.CreateGraphics();
             gp.Clear(panel1.BackColor);
+            gp.Dispose();
             Draw();
         }
         /// <summary>

@@ -80,6 +80,12 @@ namespace Tests
                     for (int y = -25; y < 25; y++)
                         Assert.Equal(x * y + 2, Height(form, x, y));
                 AssertProjected(At(form, 10, 4), 10, 4, 42);
+                Find<TextBox>(form, "FunctionParse").Text = "sin(x*p)";
+                Click(form, "DrawFunct");
+                Assert.Equal(0, Height(form, 1, 0), 9);
+                Find<TextBox>(form, "FunctionParse").Text = "x*y+";
+                Click(form, "DrawFunct");
+                Assert.True(At(form, 10, 4).Y < -30);
             }
         }
 
@@ -104,6 +110,8 @@ namespace Tests
                 Enter(form, "ScaleParse", "30");
                 AssertProjected(At(form, 10, 0), 10, 0, 0, 30);
                 Enter(form, "ScaleParse", "big");
+                AssertProjected(At(form, 10, 0), 10, 0, 0, 30);
+                Enter(form, "ScaleParse", "0");
                 AssertProjected(At(form, 10, 0), 10, 0, 0, 30);
             }
         }
@@ -220,6 +228,9 @@ namespace Tests
             Assert.Equal(18, Evaluate("2*3^2"));
             Assert.Equal(20, Evaluate("(2+3)*4"));
             Assert.Equal(6, Evaluate("2x", 3));
+            Assert.Equal(6, Evaluate("xy", 2, 3));
+            Assert.Equal(6, Evaluate("yx", 2, 3));
+            Assert.Equal(Math.Pow(Math.Sin(1), 2), Evaluate("sin(x)^2", 1), 9);
             Assert.Equal(Math.Log(8), Evaluate("ln(8)"), 9);
             Assert.Equal(3, Evaluate("log(1000)"), 9);
             Assert.Equal(3, Evaluate("log(8,2)"), 9);
