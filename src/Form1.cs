@@ -26,20 +26,20 @@ namespace _3DFunctions
         /// <summary>
         /// Evaluates a product or quotient chain with no '+' or '-' in it. It scans from the right
         /// and splits at the last '*' or '/', so the chain groups to the left. For example, "8/2*3"
-        /// becomes KefHil("8/2") * 3 = 12, not 8 / 6.
+        /// becomes MultiplyAndDivide("8/2") * 3 = 12, not 8 / 6.
         /// </summary>
-        static private double KefHil(string s)
+        static private double MultiplyAndDivide(string s)
         {
             int i;
             for (i = s.Length - 1; i > -1; i--)
             {
                 if (s[i] == '/')
                 {
-                    return KefHil(s.Substring(0, i)) / double.Parse(s.Substring(i + 1));
+                    return MultiplyAndDivide(s.Substring(0, i)) / double.Parse(s.Substring(i + 1));
                 }
                 else if (s[i] == '*')
                 {
-                    return KefHil(s.Substring(0, i)) * double.Parse(s.Substring(i + 1));
+                    return MultiplyAndDivide(s.Substring(0, i)) * double.Parse(s.Substring(i + 1));
                 }
             }
             // The remainder has no operator left, so it must be a plain number in the current
@@ -49,9 +49,9 @@ namespace _3DFunctions
         /// <summary>
         /// Evaluates a formula that already has x, y, p and e replaced by numbers. Passes run in a
         /// fixed order: ln, log, bracket groups, '^', sin, cos, tan, sqrt, then '+' and '-', with
-        /// '*' and '/' handed to KefHil. Each pass rewrites s in place, replacing a sub-expression
-        /// with its value as text. double.MaxValue is returned as a marker for a point that cannot
-        /// be evaluated.
+        /// '*' and '/' handed to MultiplyAndDivide. Each pass rewrites s in place, replacing a
+        /// sub-expression with its value as text. double.MaxValue is returned as a marker for a
+        /// point that cannot be evaluated.
         /// </summary>
         static private double PlusAndMinus(string s)
         {
@@ -748,28 +748,28 @@ namespace _3DFunctions
             {
                 if (s[i] == '+')
                 {
-                    return PlusAndMinus(s.Substring(0, i)) + KefHil(s.Substring(i + 1));
+                    return PlusAndMinus(s.Substring(0, i)) + MultiplyAndDivide(s.Substring(i + 1));
                 }
                 else if (s[i] == '-')
                 {
                     if (s[i - 1] == '+')
                     {
-                        return PlusAndMinus(s.Substring(0, i - 1)) + KefHil(s.Substring(i + 1)) * -1;
+                        return PlusAndMinus(s.Substring(0, i - 1)) + MultiplyAndDivide(s.Substring(i + 1)) * -1;
                     }
                     else if (s[i - 1] == '-')
                     {
-                        return PlusAndMinus(s.Substring(0, i - 1)) - (KefHil(s.Substring(i + 1)) * -1);
+                        return PlusAndMinus(s.Substring(0, i - 1)) - (MultiplyAndDivide(s.Substring(i + 1)) * -1);
                     }
                     else if (s[i - 1] == '/' | s[i - 1] == '*' | s[i - 1] == 'E')
                     {
                         // A '-' right after '/' or '*' is the sign of the next factor, and one
                         // after 'E' is the sign of an exponent, as in 1.2E-16 for a tiny value.
-                        // KefHil or double.Parse reads it, so the scan moves on past it.
+                        // MultiplyAndDivide or double.Parse reads it, so the scan skips it.
                         continue;
                     }
                     else
                     {
-                        return PlusAndMinus(s.Substring(0, i)) - KefHil(s.Substring(i + 1));
+                        return PlusAndMinus(s.Substring(0, i)) - MultiplyAndDivide(s.Substring(i + 1));
                     }
                 }
 
@@ -778,7 +778,7 @@ namespace _3DFunctions
             // bare number.
             if (s.IndexOf('*') != -1 || s.IndexOf('/') != -1)
             {
-                return KefHil(s);
+                return MultiplyAndDivide(s);
             }
             else
             {
