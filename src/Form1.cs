@@ -10,8 +10,8 @@ namespace _3DFunctions
         private double SizeCounter = 1;
         private int size = 15;
         private double alpha = Math.PI / 6;
-        Point[,] a = new Point[50, 50];
-        double[,] xyz = new double[50, 50];
+        Point[,] points = new Point[50, 50];
+        double[,] heights = new double[50, 50];
         private int CounterX, CounterY, CounterZ, RotateXYAngle, RotateXZAngle;
         private bool YandZ = true;
         public Form1()
@@ -950,26 +950,26 @@ namespace _3DFunctions
                 }
                 // x and y run from -25 to 24. The array index is the coordinate plus 25, so (-25,
                 // -25) lands in cell [0, 0].
-                for (double x = (-xyz.GetLength(0) / 2); x < (xyz.GetLength(0) / 2); x++)
+                for (double x = (-heights.GetLength(0) / 2); x < (heights.GetLength(0) / 2); x++)
                 {
-                    for (double y = (-xyz.GetLength(1) / 2); y < (xyz.GetLength(1) / 2); y++)
+                    for (double y = (-heights.GetLength(1) / 2); y < (heights.GetLength(1) / 2); y++)
                     {
                         double z1 = 0;
                         // The grid point is first turned about the vertical axis by RotateXYAngle
                         // degrees. Each Y step moves the view by 3 grid units.
-                        double t1 = x * Math.Cos(RotateXYAngle * Math.PI / 180) - y * Math.Sin(RotateXYAngle * Math.PI / 180);
+                        double x1 = x * Math.Cos(RotateXYAngle * Math.PI / 180) - y * Math.Sin(RotateXYAngle * Math.PI / 180);
                         double y1 = y * Math.Cos(RotateXYAngle * Math.PI / 180) + x * Math.Sin(RotateXYAngle * Math.PI / 180) + CounterY * 3;
                         try
                         {
                             // The surface height is scaled by SizeCounter, so Enlarge and Shrink
                             // also stretch the height. If evaluation throws, z1 takes the parser's
                             // undefined marker, so the point is left out like an undefined one.
-                            xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))] = PlusAndMinus(Change(text, x, y)) * SizeCounter;
+                            heights[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))] = PlusAndMinus(Change(text, x, y)) * SizeCounter;
                             // Second turn, in the x-z plane by RotateXZAngle degrees, applied to
                             // the already turned x and the height. CounterX and CounterZ shift by
                             // 3 units per step.
-                            t1 = t1 * Math.Cos(RotateXZAngle * Math.PI / 180) - xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))] * Math.Sin(RotateXZAngle * Math.PI / 180) + CounterX * 3;
-                            z1 = (-t1) * (Math.Sin(RotateXZAngle * Math.PI / 180)) + (xyz[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))]) * (Math.Cos(RotateXZAngle * Math.PI / 180)) + CounterZ * 3;
+                            x1 = x1 * Math.Cos(RotateXZAngle * Math.PI / 180) - heights[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))] * Math.Sin(RotateXZAngle * Math.PI / 180) + CounterX * 3;
+                            z1 = (-x1) * (Math.Sin(RotateXZAngle * Math.PI / 180)) + (heights[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))]) * (Math.Cos(RotateXZAngle * Math.PI / 180)) + CounterZ * 3;
                         }
                         catch
                         {
@@ -979,24 +979,24 @@ namespace _3DFunctions
                         {
                             // Oblique projection. The depth axis is drawn slanted by alpha, with
                             // screen Y pointing down. Example with size 15, SizeCounter 1, alpha
-                            // 30°, t1 = 1, y1 = 2, z1 = 0: X = 432 + 15 × (1 + 2 × 0.866) ≈ 472,
+                            // 30°, x1 = 1, y1 = 2, z1 = 0: X = 432 + 15 × (1 + 2 × 0.866) ≈ 472,
                             // and Y = 272 − 15 × (0 + 2 × 0.5) = 257. With YandZ false, y1 and z1
                             // trade places.
                             if (YandZ)
                             {
-                                a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (t1 + (y1) * (Math.Cos(alpha))));
-                                a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (z1 + (y1) * (Math.Sin(alpha))));
+                                points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (x1 + (y1) * (Math.Cos(alpha))));
+                                points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (z1 + (y1) * (Math.Sin(alpha))));
                             }
                             else
                             {
-                                a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (t1 + (z1) * (Math.Cos(alpha))));
-                                a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (y1 + (z1) * (Math.Sin(alpha))));
+                                points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (x1 + (z1) * (Math.Cos(alpha))));
+                                points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (y1 + (z1) * (Math.Sin(alpha))));
                             }
                         }
                         catch
                         {
-                            a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (t1 + (y1) * (Math.Cos(alpha))));
-                            a[(int)(x + (xyz.GetLength(0) / 2)), (int)(y + (xyz.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (z1 + (y1) * (Math.Sin(alpha))));
+                            points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].X = (int)(panel1.Width / 2 + ((size * SizeCounter)) * (x1 + (y1) * (Math.Cos(alpha))));
+                            points[(int)(x + (heights.GetLength(0) / 2)), (int)(y + (heights.GetLength(1) / 2))].Y = (int)(panel1.Height / 2 - ((size * SizeCounter)) * (z1 + (y1) * (Math.Sin(alpha))));
                         }
                     }
                 }
@@ -1005,9 +1005,9 @@ namespace _3DFunctions
                 axis();
                 // Each cell [i,j] is drawn as the quad to [i,j+1], [i+1,j+1] and [i+1,j]. Indexes
                 // past the last row or column throw inside the try, and that cell is skipped.
-                for (int i = 0; i < a.GetLength(0); i++)
+                for (int i = 0; i < points.GetLength(0); i++)
                 {
-                    for (int j = 0; j < a.GetLength(1); j++)
+                    for (int j = 0; j < points.GetLength(1); j++)
                     {
                         if (fill)
                         {
@@ -1017,18 +1017,18 @@ namespace _3DFunctions
                                 // panel widened by about 20 to 30 pixels. Points from undefined
                                 // values (double.MaxValue) project far outside this box and are
                                 // left out.
-                                if (fourMxMn(a[i, j].X, a[i, j + 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, !fill) < panel1.Width + 20 && fourMxMn(a[i, j].X, a[i, j + 1].X, a[i + 1, j].X, a[i + 1, j + 1].X, fill) > -20 && fourMxMn(a[i, j].Y, a[i, j + 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, !fill) < panel1.Height + 20 && fourMxMn(a[i, j].Y, a[i, j + 1].Y, a[i + 1, j].Y, a[i + 1, j + 1].Y, fill) > -30)
+                                if (fourMxMn(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, !fill) < panel1.Width + 20 && fourMxMn(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, fill) > -20 && fourMxMn(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, !fill) < panel1.Height + 20 && fourMxMn(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, fill) > -30)
                                 {
                                     // The colour follows the cell height: red, green and blue come
                                     // from |z·4|, |z·3| and |z·2| wrapped at 255, 205 and 155, with
                                     // green and blue raised by 50 and 100, so each stays within
                                     // 0..255. A failure inside the try skips the cell.
-                                    Color kef = Color.FromArgb((int)Math.Abs(xyz[i, j] * 4 % 255), (int)Math.Abs(xyz[i, j] * 3 % 205) + 50, (int)Math.Abs(xyz[i, j] * 2 % 155) + 100);
+                                    Color kef = Color.FromArgb((int)Math.Abs(heights[i, j] * 4 % 255), (int)Math.Abs(heights[i, j] * 3 % 205) + 50, (int)Math.Abs(heights[i, j] * 2 % 155) + 100);
                                     Point[] p = new Point[4];
-                                    p[0] = a[i, j];
-                                    p[1] = a[i, j + 1];
-                                    p[2] = a[i + 1, j + 1];
-                                    p[3] = a[i + 1, j];
+                                    p[0] = points[i, j];
+                                    p[1] = points[i, j + 1];
+                                    p[2] = points[i + 1, j + 1];
+                                    p[3] = points[i + 1, j];
                                     using (SolidBrush brush = new SolidBrush(kef))
                                         gp.FillPolygon(brush, p);
                                 }
@@ -1043,19 +1043,19 @@ namespace _3DFunctions
                             {
                                 // The line along j is drawn only when both ends lie inside the
                                 // same widened panel box.
-                                if (j < a.GetLength(1) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i, j + 1].X < panel1.Width + 20 && a[i, j + 1].Y < panel1.Height + 20 && a[i, j + 1].X > -20 && a[i, j + 1].Y > -30)
+                                if (j < points.GetLength(1) - 1 && points[i, j].X < panel1.Width + 20 && points[i, j].Y < panel1.Height + 20 && points[i, j].X > -20 && points[i, j].Y > -30 && points[i, j + 1].X < panel1.Width + 20 && points[i, j + 1].Y < panel1.Height + 20 && points[i, j + 1].X > -20 && points[i, j + 1].Y > -30)
                                 {
                                     using (Pen pen = new Pen(nets))
-                                        gp.DrawLine(pen, a[i, j], a[i, j + 1]);
+                                        gp.DrawLine(pen, points[i, j], points[i, j + 1]);
                                 }
                             }
                             catch { }
                             try
                             {
-                                if (i < a.GetLength(0) - 1 && a[i, j].X < panel1.Width + 20 && a[i, j].Y < panel1.Height + 20 && a[i, j].X > -20 && a[i, j].Y > -30 && a[i + 1, j].X < panel1.Width + 20 && a[i + 1, j].Y < panel1.Height + 20 && a[i + 1, j].X > -20 && a[i + 1, j].Y > -30)
+                                if (i < points.GetLength(0) - 1 && points[i, j].X < panel1.Width + 20 && points[i, j].Y < panel1.Height + 20 && points[i, j].X > -20 && points[i, j].Y > -30 && points[i + 1, j].X < panel1.Width + 20 && points[i + 1, j].Y < panel1.Height + 20 && points[i + 1, j].X > -20 && points[i + 1, j].Y > -30)
                                 {
                                     using (Pen pen = new Pen(nets))
-                                        gp.DrawLine(pen, a[i, j], a[i + 1, j]);
+                                        gp.DrawLine(pen, points[i, j], points[i + 1, j]);
                                 }
                             }
                             catch { }

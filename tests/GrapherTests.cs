@@ -8,7 +8,8 @@ namespace Tests
 {
     /// <summary>
     /// Drives the real window: types into its boxes, clicks its buttons and reads the grid that
-    /// Draw computed. xyz[x + 25, y + 25] holds ƒ(x, y) and a[x + 25, y + 25] its panel point.
+    /// Draw computed. heights[x + 25, y + 25] holds ƒ(x, y) and points[x + 25, y + 25] its panel
+    /// point.
     /// </summary>
     public class GrapherTests
     {
@@ -42,11 +43,11 @@ namespace Tests
         }
         static double Height(Form1 form, int x, int y)
         {
-            return Field<double[,]>(form, "xyz")[x + 25, y + 25];
+            return Field<double[,]>(form, "heights")[x + 25, y + 25];
         }
         static Point At(Form1 form, int x, int y)
         {
-            return Field<Point[,]>(form, "a")[x + 25, y + 25];
+            return Field<Point[,]>(form, "points")[x + 25, y + 25];
         }
         /// <summary>
         /// Where the oblique view puts a point t across, depth deep and height high on the 865x545
@@ -207,7 +208,7 @@ namespace Tests
             using (Form1 form = Open("x*y/10"))
             {
                 Click(form, "DrawFunct");
-                Point[,] start = (Point[,])Field<Point[,]>(form, "a").Clone();
+                Point[,] start = (Point[,])Field<Point[,]>(form, "points").Clone();
                 Find<TextBox>(form, "ScaleParse").Text = "30";
                 Find<TextBox>(form, "AngleParse").Text = "60";
                 Click(form, "Fill", "nest", "Enlarge", "RotateXY", "RotateXZ", "XPlus", "YPLus", "ZPlus", "ChangeYZ");
@@ -215,7 +216,7 @@ namespace Tests
                 Assert.Equal("15", Find<TextBox>(form, "ScaleParse").Text);
                 Assert.Equal("30", Find<TextBox>(form, "AngleParse").Text);
                 Assert.True(Field<bool>(form, "fill") && Field<bool>(form, "net"));
-                Assert.Equal(start, Field<Point[,]>(form, "a"));
+                Assert.Equal(start, Field<Point[,]>(form, "points"));
             }
         }
 
