@@ -901,8 +901,8 @@ namespace _3DFunctions
             {
                 // Split yields one more piece than there are separators. Equal piece counts
                 // therefore mean equal numbers of '(' and ')'; nesting order is not checked.
-                int sum1 = FunctionParse.Text.Split('(').Length, sum2 = FunctionParse.Text.Split(')').Length;
-                if (sum1 != sum2)
+                int openCount = FunctionParse.Text.Split('(').Length, closeCount = FunctionParse.Text.Split(')').Length;
+                if (openCount != closeCount)
                 {
                     MessageBox.Show("Please do not mess with my parser");
                     return;
@@ -1017,19 +1017,19 @@ namespace _3DFunctions
                                 // panel widened by about 20 to 30 pixels. Points from undefined
                                 // values (double.MaxValue) project far outside this box and are
                                 // left out.
-                                if (fourMxMn(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, !fill) < panel1.Width + 20 && fourMxMn(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, fill) > -20 && fourMxMn(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, !fill) < panel1.Height + 20 && fourMxMn(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, fill) > -30)
+                                if (MinOrMaxOfFour(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, !fill) < panel1.Width + 20 && MinOrMaxOfFour(points[i, j].X, points[i, j + 1].X, points[i + 1, j].X, points[i + 1, j + 1].X, fill) > -20 && MinOrMaxOfFour(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, !fill) < panel1.Height + 20 && MinOrMaxOfFour(points[i, j].Y, points[i, j + 1].Y, points[i + 1, j].Y, points[i + 1, j + 1].Y, fill) > -30)
                                 {
                                     // The colour follows the cell height: red, green and blue come
                                     // from |z·4|, |z·3| and |z·2| wrapped at 255, 205 and 155, with
                                     // green and blue raised by 50 and 100, so each stays within
                                     // 0..255. A failure inside the try skips the cell.
-                                    Color kef = Color.FromArgb((int)Math.Abs(heights[i, j] * 4 % 255), (int)Math.Abs(heights[i, j] * 3 % 205) + 50, (int)Math.Abs(heights[i, j] * 2 % 155) + 100);
+                                    Color cellColor = Color.FromArgb((int)Math.Abs(heights[i, j] * 4 % 255), (int)Math.Abs(heights[i, j] * 3 % 205) + 50, (int)Math.Abs(heights[i, j] * 2 % 155) + 100);
                                     Point[] p = new Point[4];
                                     p[0] = points[i, j];
                                     p[1] = points[i, j + 1];
                                     p[2] = points[i + 1, j + 1];
                                     p[3] = points[i + 1, j];
-                                    using (SolidBrush brush = new SolidBrush(kef))
+                                    using (SolidBrush brush = new SolidBrush(cellColor))
                                         gp.FillPolygon(brush, p);
                                 }
                             }
@@ -1038,14 +1038,14 @@ namespace _3DFunctions
                         if (net)
                         {
                             // Mesh lines are black at alpha 100 of 255, so the fill shows through.
-                            Color nets = Color.FromArgb(100, 0, 0, 0);
+                            Color netColor = Color.FromArgb(100, 0, 0, 0);
                             try
                             {
                                 // The line along j is drawn only when both ends lie inside the
                                 // same widened panel box.
                                 if (j < points.GetLength(1) - 1 && points[i, j].X < panel1.Width + 20 && points[i, j].Y < panel1.Height + 20 && points[i, j].X > -20 && points[i, j].Y > -30 && points[i, j + 1].X < panel1.Width + 20 && points[i, j + 1].Y < panel1.Height + 20 && points[i, j + 1].X > -20 && points[i, j + 1].Y > -30)
                                 {
-                                    using (Pen pen = new Pen(nets))
+                                    using (Pen pen = new Pen(netColor))
                                         gp.DrawLine(pen, points[i, j], points[i, j + 1]);
                                 }
                             }
@@ -1054,7 +1054,7 @@ namespace _3DFunctions
                             {
                                 if (i < points.GetLength(0) - 1 && points[i, j].X < panel1.Width + 20 && points[i, j].Y < panel1.Height + 20 && points[i, j].X > -20 && points[i, j].Y > -30 && points[i + 1, j].X < panel1.Width + 20 && points[i + 1, j].Y < panel1.Height + 20 && points[i + 1, j].X > -20 && points[i + 1, j].Y > -30)
                                 {
-                                    using (Pen pen = new Pen(nets))
+                                    using (Pen pen = new Pen(netColor))
                                         gp.DrawLine(pen, points[i, j], points[i + 1, j]);
                                 }
                             }
@@ -1150,16 +1150,16 @@ namespace _3DFunctions
             Draw();
         }
         /// <summary>
-        /// Returns the smallest of the four values when mxmn is true and the largest when it is
+        /// Returns the smallest of the four values when min is true and the largest when it is
         /// false. The draw loop passes `fill`, which is true there, for the minimum, checked
         /// against the panel's left and top edges, and `!fill` for the maximum, checked against
         /// its right and bottom edges.
         /// </summary>
-        private double fourMxMn(double x1, double x2, double x3, double x4, bool mxmn)
+        private double MinOrMaxOfFour(double x1, double x2, double x3, double x4, bool min)
         {
             double[] arr = { x1, x2, x3, x4 };
             Array.Sort(arr);
-            if (mxmn)
+            if (min)
             {
                 return arr[0];
             }
