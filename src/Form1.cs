@@ -1182,22 +1182,22 @@ namespace _3DFunctions
         }
         private void FunctionParse_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Key code 13 is Enter, so pressing Enter in any input box redraws.
-            if (e.KeyChar == (char)13)
+            // Pressing Enter in any input box redraws.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Draw();
             }
         }
         private void AngleParse_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Draw();
             }
         }
         private void ScaleParse_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Draw();
             }

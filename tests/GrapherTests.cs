@@ -35,7 +35,7 @@ namespace Tests
         {
             TextBox textBox = Find<TextBox>(form, box);
             textBox.Text = text;
-            typeof(Control).GetMethod("OnKeyPress", Hidden).Invoke(textBox, new object[] { new KeyPressEventArgs((char)13) });
+            typeof(Control).GetMethod("OnKeyPress", Hidden).Invoke(textBox, new object[] { new KeyPressEventArgs((char)Keys.Enter) });
         }
         static T Field<T>(Form1 form, string name)
         {
