@@ -280,9 +280,7 @@ namespace _3DFunctions
             {
                 int bracket = 0;
                 int powIndex = s.IndexOf('^'), sIndex1 = powIndex + 1, sIndex2 = powIndex - 1, close1, open2;
-                double pow1, pow2, pow3, pow4, pow5, pow6;
                 int cl, op;
-                double f, pw, op1, clo1, op2, clo2;
                 // Exponent in brackets. sIndex1 is moved to the matching ')' so the whole
                 // bracketed exponent is passed to PlusAndMinus.
                 if (s[sIndex1] == '(')
@@ -319,27 +317,27 @@ namespace _3DFunctions
                                     break;
                             }
                         }
-                        pow2 = Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 2, sIndex1 - powIndex - 2)));
+                        double pow = Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 2, sIndex1 - powIndex - 2)));
                         if (sIndex2 == 0)
                         {
                             if (sIndex1 == s.Length - 1)
                             {
-                                s = "" + pow2;
+                                s = "" + pow;
                             }
                             else
                             {
-                                s = "" + pow2 + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
+                                s = "" + pow + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
                             }
                         }
                         else
                         {
                             if (sIndex1 == s.Length - 1)
                             {
-                                s = s.Substring(0, sIndex2 - 1) + pow2;
+                                s = s.Substring(0, sIndex2 - 1) + pow;
                             }
                             else
                             {
-                                s = s.Substring(0, sIndex2 - 1) + pow2 + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
+                                s = s.Substring(0, sIndex2 - 1) + pow + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
                             }
                         }
                     }
@@ -370,26 +368,22 @@ namespace _3DFunctions
                         {
                             if (sIndex1 == s.Length - 1)
                             {
-                                pow3 = Math.Pow(double.Parse(s.Substring(0, powIndex)), PlusAndMinus(s.Substring(powIndex + 2, s.Length - powIndex - 3)));
-                                s = "" + pow3;
+                                s = "" + Math.Pow(double.Parse(s.Substring(0, powIndex)), PlusAndMinus(s.Substring(powIndex + 2, s.Length - powIndex - 3)));
                             }
                             else
                             {
-                                f = Math.Pow(double.Parse(s.Substring(0, powIndex)), PlusAndMinus(s.Substring(powIndex + 2, sIndex1 - powIndex - 3)));
-                                s = "" + f + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
+                                s = "" + Math.Pow(double.Parse(s.Substring(0, powIndex)), PlusAndMinus(s.Substring(powIndex + 2, sIndex1 - powIndex - 3))) + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
                             }
                         }
                         else
                         {
                             if (sIndex1 == s.Length - 1)
                             {
-                                pow4 = Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 1)));
-                                s = s.Substring(0, sIndex2) + pow4;
+                                s = s.Substring(0, sIndex2) + Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 1)));
                             }
                             else
                             {
-                                f = Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 1, sIndex1 - powIndex - 2)));
-                                s = s.Substring(0, sIndex2) + f + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
+                                s = s.Substring(0, sIndex2) + Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), PlusAndMinus(s.Substring(powIndex + 1, sIndex1 - powIndex - 2))) + s.Substring(sIndex1 + 1, s.Length - sIndex1 - 2);
                             }
                         }
                     }
@@ -439,26 +433,22 @@ namespace _3DFunctions
                         {
                             if (sIndex1 == s.Length)
                             {
-                                pow1 = Math.Pow(PlusAndMinus(s.Substring(1, powIndex - 2)), double.Parse(s.Substring(powIndex + 1)));
-                                s = "" + pow1;
+                                s = "" + Math.Pow(PlusAndMinus(s.Substring(1, powIndex - 2)), double.Parse(s.Substring(powIndex + 1)));
                             }
                             else
                             {
-                                pw = Math.Pow(PlusAndMinus(s.Substring(1, powIndex - 2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1)));
-                                s = "" + pw + s.Substring(sIndex1, s.Length - sIndex1);
+                                s = "" + Math.Pow(PlusAndMinus(s.Substring(1, powIndex - 2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1))) + s.Substring(sIndex1, s.Length - sIndex1);
                             }
                         }
                         else
                         {
                             if (sIndex1 == s.Length)
                             {
-                                pow5 = Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), double.Parse(s.Substring(powIndex + 1)));
-                                s = s.Substring(0, sIndex2) + pow5;
+                                s = s.Substring(0, sIndex2) + Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), double.Parse(s.Substring(powIndex + 1)));
                             }
                             else
                             {
-                                op1 = Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1)));
-                                s = s.Substring(0, sIndex2) + op1 + s.Substring(sIndex1, s.Length - sIndex1);
+                                s = s.Substring(0, sIndex2) + Math.Pow(PlusAndMinus(s.Substring(sIndex2 + 1, powIndex - sIndex2 - 2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1))) + s.Substring(sIndex1, s.Length - sIndex1);
                             }
                         }
                     }
@@ -484,26 +474,22 @@ namespace _3DFunctions
                         {
                             if (sIndex2 == -1)
                             {
-                                clo1 = Math.Pow(double.Parse(s.Substring(0, powIndex)), double.Parse(s.Substring(powIndex + 1)));
-                                s = "" + clo1;
+                                s = "" + Math.Pow(double.Parse(s.Substring(0, powIndex)), double.Parse(s.Substring(powIndex + 1)));
                             }
                             else
                             {
-                                op2 = Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - 1 - sIndex2)), double.Parse(s.Substring(powIndex + 1)));
-                                s = s.Substring(0, sIndex2 + 1) + op2;
+                                s = s.Substring(0, sIndex2 + 1) + Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - 1 - sIndex2)), double.Parse(s.Substring(powIndex + 1)));
                             }
                         }
                         else
                         {
                             if (sIndex2 == -1)
                             {
-                                clo2 = Math.Pow(double.Parse(s.Substring(0, powIndex)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1)));
-                                s = "" + clo2 + s.Substring(sIndex1, s.Length - sIndex1);
+                                s = "" + Math.Pow(double.Parse(s.Substring(0, powIndex)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1))) + s.Substring(sIndex1, s.Length - sIndex1);
                             }
                             else
                             {
-                                pow6 = Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - 1 - sIndex2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1)));
-                                s = s.Substring(0, sIndex2 + 1) + pow6 + s.Substring(sIndex1, s.Length - sIndex1);
+                                s = s.Substring(0, sIndex2 + 1) + Math.Pow(double.Parse(s.Substring(sIndex2 + 1, powIndex - 1 - sIndex2)), double.Parse(s.Substring(powIndex + 1, sIndex1 - powIndex - 1))) + s.Substring(sIndex1, s.Length - sIndex1);
                             }
                         }
                     }
