@@ -772,13 +772,13 @@ namespace _3DFunctions
             }
         }
         /// <summary>
-        /// Replaces every x/X with "(z)" and every y/Y with "(f)". The brackets keep negative
-        /// coordinates intact as a unit, for example "x^2" with x = -3 becomes "(-3)^2". A
-        /// preceding character with code 48..59 (a digit, ':' or ';'), a ')', or for x a y, gets an
-        /// inserted '*', so "2x" becomes "2*(-3)" and "xy" becomes "(-3)*(f)". len is refreshed
-        /// after each change because the string grows.
+        /// Replaces every x/X with the value of x in brackets, and every y/Y with that of y. The
+        /// brackets keep negative coordinates intact as a unit, for example "x^2" with x = -3
+        /// becomes "(-3)^2". A preceding character with code 48..59 (a digit, ':' or ';'), a ')',
+        /// or for x a y, gets an inserted '*', so "2x" becomes "2*(-3)" and "xy" with y = 2 becomes
+        /// "(-3)*(2)". len is refreshed after each change because the string grows.
         /// </summary>
-        private static string Change(string s, double z, double f)
+        private static string Change(string s, double x, double y)
         {
             int len = s.Length, i;
             for (i = 0; i < len; i++)
@@ -789,16 +789,16 @@ namespace _3DFunctions
                     {
                         if ((s[i - 1] > 47 && s[i - 1] < 60) | s[i - 1] == ')' | s[i - 1] == 'y' | s[i - 1] == 'Y')
                         {
-                            s = s.Substring(0, i) + "*(" + z + ")" + s.Substring(i + 1, len - i - 1);
+                            s = s.Substring(0, i) + "*(" + x + ")" + s.Substring(i + 1, len - i - 1);
                         }
                         else
                         {
-                            s = s.Substring(0, i) + "(" + z + ")" + s.Substring(i + 1, len - i - 1);
+                            s = s.Substring(0, i) + "(" + x + ")" + s.Substring(i + 1, len - i - 1);
                         }
                     }
                     else
                     {
-                        s = "(" + z + ")" + s.Substring(i + 1, len - i - 1);
+                        s = "(" + x + ")" + s.Substring(i + 1, len - i - 1);
                     }
                     len = s.Length;
                 }
@@ -811,16 +811,16 @@ namespace _3DFunctions
                     {
                         if ((s[i - 1] > 47 && s[i - 1] < 60) | s[i - 1] == ')')
                         {
-                            s = s.Substring(0, i) + "*(" + f + ")" + s.Substring(i + 1, len - i - 1);
+                            s = s.Substring(0, i) + "*(" + y + ")" + s.Substring(i + 1, len - i - 1);
                         }
                         else
                         {
-                            s = s.Substring(0, i) + "(" + f + ")" + s.Substring(i + 1, len - i - 1);
+                            s = s.Substring(0, i) + "(" + y + ")" + s.Substring(i + 1, len - i - 1);
                         }
                     }
                     else
                     {
-                        s = "(" + f + ")" + s.Substring(i + 1, len - i - 1);
+                        s = "(" + y + ")" + s.Substring(i + 1, len - i - 1);
                     }
                     len = s.Length;
                 }
